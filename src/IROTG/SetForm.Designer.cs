@@ -1,0 +1,21 @@
+namespace TEMPer
+{
+    partial class SetForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.Name = "SetForm";
+        }
+    }
+}
