@@ -961,7 +961,7 @@ namespace IROTG
                                 {
                                     int aa = tt.IndexOf(":");
                                     int bb = tt.LastIndexOf(":");
-                                    string dd = tt.Substring(aa + 1, 1);
+                                    string dd = tt.Substring(aa + 1, tt.IndexOf(",") - aa - 1);
                                     string ee = tt.Substring(bb + 1);
                                     DeviceConfig.essValue = dd + ":" + ee;
                                     if (!PublicConfig.isSetess)
@@ -1006,6 +1006,7 @@ namespace IROTG
                                     {
                                         string aString = tt.Split(',')[1];
                                         tempStr = aString.Substring(aString.IndexOf(":") + 1, aString.IndexOf("[") - aString.IndexOf(":") - 1).Trim();
+                                    }
                                         if (idx % 2 == 0)
                                         {
                                             if (PublicConfig.IsNum(tempStr))
@@ -1104,7 +1105,6 @@ namespace IROTG
 
                                         Print(tempStr);
 
-                                    }
                                 }
                                 else if (tt.Contains("WorkMode"))
                                 {
@@ -1270,7 +1270,7 @@ namespace IROTG
                 double min = 0;
                 string ddds = PublicConfig.GetMille();
 
-                chart1.Series[0].Points.InsertXY(dataIndex, ddds, PublicConfig.GetDoubleFormat(DeviceConfig.data1)
+                chart1.Series[0].Points.InsertXY(chart1.Series[0].Points.Count, ddds, PublicConfig.GetDoubleFormat(DeviceConfig.data1)
 
           );
 
@@ -1368,7 +1368,7 @@ namespace IROTG
                     else
                         sw = new StreamWriter(filePath + "/" + (fileInfo.Length) + houzhui, true);
                 }
-                allstr = s + sb.ToString();
+                allstr = (sw.BaseStream.Length == 0 ? s : "") + sb.ToString();
                 sw.WriteLine(allstr);
 
 
@@ -1473,7 +1473,6 @@ namespace IROTG
                     SmtpClient sc = new SmtpClient(Properties.Settings.Default.SendSmtp, int.Parse(Properties.Settings.Default.SendPort))
                     {
                         DeliveryMethod = SmtpDeliveryMethod.Network,
-                        UseDefaultCredentials = true,
                         EnableSsl= (Properties.Settings.Default.EnableSSL )
                     };
 
@@ -1783,6 +1782,7 @@ namespace IROTG
         /// <param name="e"></param>
         private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Properties.Settings.Default.CloseOperate = 1;//托盘退出时结束程序
             this.Close();
         }
         /// <summary>
