@@ -13,6 +13,7 @@ import os
 import pty
 import re
 import select
+import signal
 import sys
 import tty
 
@@ -71,6 +72,7 @@ def main():
     parser.add_argument("--link", default="/dev/ttyUSB0", help="where to link the port")
     args = parser.parse_args()
     device = Device(args.temps.split(","))
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     master, slave = pty.openpty()
     tty.setraw(slave)
     if os.path.islink(args.link):

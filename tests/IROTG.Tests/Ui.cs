@@ -89,6 +89,9 @@ namespace IROTG.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToArray())
                 {
                     texts.Add(f.Text);
+                    FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (message != null)
+                        texts.Add((string)message.GetValue(f));
                     texts.AddRange(All(f).Select(c => c.Text));
                     look?.Invoke(f);
                     f.Close();
