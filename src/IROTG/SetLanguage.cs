@@ -13,7 +13,7 @@ namespace TEMPer
     public class SetLanguage
     {
         /// <summary>
-        /// 按语言加载窗体资源，并应用到窗体及其全部控件
+        /// 按语言加载窗体资源中的文本，应用到窗体及其控件、表格列、菜单项
         /// </summary>
         /// <param name="lang">"en" 或 "zh-CHS"</param>
         /// <param name="form">窗体</param>
@@ -23,14 +23,26 @@ namespace TEMPer
             CultureInfo culture = new CultureInfo(lang);
             Thread.CurrentThread.CurrentUICulture = culture;
             ComponentResourceManager resources = new ComponentResourceManager(formType);
-            resources.ApplyResources(form, "$this", culture);
-            //控件、表格列、菜单项都是窗体的字段，按字段名应用资源
+            SetText(resources, culture, form, "$this");
+            //控件、表格列、菜单项都是窗体的字段，按字段名查找文本
             foreach (FieldInfo field in formType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
                 object value = field.GetValue(form);
                 if (value is Component)
                 {
-                    resources.ApplyResources(value, field.Name, culture);
+                    SetText(resources, culture, value, field.Name);
+                }
+            }
+        }
+
+        private static void SetText(ComponentResourceManager resources, CultureInfo culture, object value, string name)
+        {
+            foreach (string property in new[] { "Text", "HeaderText" })
+            {
+                string text = resources.GetString(name + "." + property, culture);
+                if (text != null)
+                {
+                    value.GetType().GetProperty(property).SetValue(value, text);
                 }
             }
         }
