@@ -28,7 +28,7 @@ namespace TEMPer
             foreach (FieldInfo field in formType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
                 object value = field.GetValue(form);
-                if (value is Component)
+                if (value is IComponent)
                 {
                     SetText(resources, culture, value, field.Name);
                 }

@@ -81,7 +81,7 @@ namespace IROTG.Tests
         /// Returns the texts of every window and its controls.</summary>
         public static List<string> Modal(Action action, Action<Form> look = null, int ms = 300)
         {
-            List<string> texts = new List<string>();
+            List<string> texts = Shown = new List<string>();
             HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = ms };
             timer.Tick += delegate
@@ -108,6 +108,9 @@ namespace IROTG.Tests
             }
             return texts;
         }
+
+        /// <summary>The texts Modal has gathered so far.</summary>
+        public static List<string> Shown;
 
         static IEnumerable<Control> All(Control c)
         {
