@@ -67,6 +67,7 @@ namespace IROTG.Tests
         public void J10_AValueThatIsNotANumberIsRefused()
         {
             MainForm form = Ui.Start();
+            int fileMax = Properties.Settings.Default.FileMax;
             foreach (var field in new[] { "intervalTbx", "tempUpper1Tbx" })
             {
                 SetForm set = Open(form);
@@ -75,7 +76,7 @@ namespace IROTG.Tests
                 var texts = Ui.Modal(() => Click(set, "saveBtn"));
                 Assert.Contains("Please enter a number!", texts);
                 Assert.True(set.Visible);
-                Assert.Equal(1000, Properties.Settings.Default.FileMax);
+                Assert.Equal(fileMax, Properties.Settings.Default.FileMax);
                 set.Close();
             }
             Ui.Stop(form);

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -25,7 +27,8 @@ namespace IROTG.Tests
         public static MainForm Start(string language = "en", Action<Properties.Settings> set = null)
         {
             Properties.Settings s = Properties.Settings.Default;
-            s.Reset();
+            foreach (SettingsProperty property in s.Properties)
+                s[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
             s.language = language;
             s.FilePath = Path.Combine(Path.GetTempPath(), "irotg-" + Guid.NewGuid().ToString("N"));
             s.SoundPath = "/sounds/alert.wav";
