@@ -1,5 +1,6 @@
 // 替代品：CCWin（CSkin 皮肤库）在此无法获得。这里只有 IROTG 调用的成员：
 // CCSkinMain 是普通窗体，SkinPanel 是普通面板，SkinButton 用 BaseColor 绘制按钮表面。
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -7,6 +8,28 @@ namespace CCWin
 {
     public class CCSkinMain : Form
     {
+        private bool isFormClosing = false;
+
+        /// <summary>
+        /// Mono 的 Application.Exit 在 FormClosing 处理中会再次引发 FormClosing（.NET 不会），不重入
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (isFormClosing)
+            {
+                return;
+            }
+            isFormClosing = true;
+            try
+            {
+                base.OnFormClosing(e);
+            }
+            finally
+            {
+                isFormClosing = false;
+            }
+        }
     }
 }
 
