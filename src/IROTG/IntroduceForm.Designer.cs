@@ -39,6 +39,7 @@ namespace IROTG
             resources.ApplyResources(this.textBox1, "textBox1");
             this.textBox1.Name = "textBox1";
             this.textBox1.ReadOnly = true;
+            this.textBox1.TabStop = false;
             // 
             // closeButton
             // 
