@@ -108,7 +108,8 @@ namespace TEMPer
         /// <param name="e"></param>
         private void SaveBtn_Click(object sender, EventArgs e)
         {
-            if (!CheckNum(true, intervalTbx, fileMaxTbx, sendPortTbx) || !CheckNum(false, tempUpper1Tbx, tempLower1Tbx, shangTbx, xiaTbx))
+            //端口只在开启邮件报警时使用
+            if (!CheckNum(true, intervalTbx, fileMaxTbx) || (sendStartChk.Checked && !CheckNum(true, sendPortTbx)) || !CheckNum(false, tempUpper1Tbx, tempLower1Tbx, shangTbx, xiaTbx))
             {
                 return;
             }
