@@ -25,11 +25,6 @@ namespace IROTG.Tests
             s.Content = "Check the oven";
         }
 
-        static string Cell(MainForm form, int row, int col)
-        {
-            return (string)Ui.Get<DataGridView>(form, "dataTable").Rows[row].Cells[col].Value;
-        }
-
         [Fact]
         public void J8_AlarmsAboveAndBelowTheLimitsPlayAndSendMail()
         {
@@ -51,9 +46,9 @@ namespace IROTG.Tests
             {
                 Console.SetOut(console);
             }
-            Assert.Equal("", Cell(form, 0, 3));
-            Assert.Equal("Data exceeds the upper limit, current upper limit : 38;", Cell(form, 1, 3));
-            Assert.Equal("Data below limit, current lower limit : 35;", Cell(form, 2, 3));
+            Assert.Equal("", Ui.Cell(form, 0, 3));
+            Assert.Equal("Data exceeds the upper limit, current upper limit : 38;", Ui.Cell(form, 1, 3));
+            Assert.Equal("Data below limit, current lower limit : 35;", Ui.Cell(form, 2, 3));
             Assert.True(Ui.Until(() => { lock (mails) return Regex.Matches(mails.ToString(), "END MESSAGE").Count == 2; }));
             string[] sent = Regex.Split(mails.ToString(), "MESSAGE FOLLOWS").Skip(1).ToArray();
             Assert.All(sent, m => Assert.Contains("Subject: Oven alarm", m));
@@ -77,7 +72,7 @@ namespace IROTG.Tests
             var texts = Ui.Modal(() =>
             {
                 Ui.Open(form);
-                Ui.Until(() => Cell(form, 2, 2) != null);
+                Ui.Until(() => Ui.Cell(form, 2, 2) != null);
                 Ui.Pump(1000);
             });
             Assert.Single(texts, t => t.StartsWith("fail to send email"));

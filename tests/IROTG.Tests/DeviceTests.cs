@@ -9,11 +9,6 @@ namespace IROTG.Tests
 {
     public class DeviceTests
     {
-        static string Cell(MainForm form, int row, int col)
-        {
-            return (string)Ui.Get<DataGridView>(form, "dataTable").Rows[row].Cells[col].Value;
-        }
-
         [Fact]
         public void J2_SearchListsTheDevicePort()
         {
@@ -80,13 +75,13 @@ namespace IROTG.Tests
             var device = Ui.Device("36.5,38.1");
             MainForm form = Ui.Start("en", s => { s.shang = 38; s.xia = 36; s.tempUpper1 = 50; });
             Ui.Open(form);
-            Assert.True(Ui.Until(() => Cell(form, 1, 2) != null));
+            Assert.True(Ui.Until(() => Ui.Cell(form, 1, 2) != null));
             Assert.Equal("38.1°C", Ui.Get<Label>(form, "data1").Text);
             Assert.Equal(Color.Red, Ui.Get<Label>(form, "data1").ForeColor);
             Assert.Equal("37.3°C", Ui.Get<Label>(form, "dataAvg1").Text);
             Assert.Equal("38.1°C", Ui.Get<Label>(form, "dataMax1").Text);
             Assert.Equal("36.5°C", Ui.Get<Label>(form, "dataMin1").Text);
-            Assert.Equal(new[] { "1", "36.5°C", "" }, new[] { Cell(form, 0, 0), Cell(form, 0, 2), Cell(form, 0, 3) });
+            Assert.Equal(new[] { "1", "36.5°C", "" }, new[] { Ui.Cell(form, 0, 0), Ui.Cell(form, 0, 2), Ui.Cell(form, 0, 3) });
             Assert.Equal(new[] { 36.5, 38.1 }, Ui.Get<Chart>(form, "chart1").Series[0].Points.Take(2).Select(p => p.YValues[0]));
             string[] lines = File.ReadAllLines(Path.Combine(Properties.Settings.Default.FilePath, "IROTG/csv/1.csv"));
             Assert.Equal("Time,Temperature", lines[0]);
@@ -102,8 +97,8 @@ namespace IROTG.Tests
             var device = Ui.Device("36.5");
             MainForm form = Ui.Start("en", s => { s.Unit = 2; s.FileType = 2; s.FileMax = 1; });
             Ui.Open(form);
-            Assert.True(Ui.Until(() => Cell(form, 1, 2) != null));
-            Assert.Equal("97.70°F", Cell(form, 0, 2));
+            Assert.True(Ui.Until(() => Ui.Cell(form, 1, 2) != null));
+            Assert.Equal("97.70°F", Ui.Cell(form, 0, 2));
             string dir = Path.Combine(Properties.Settings.Default.FilePath, "IROTG/txt");
             foreach (string file in new[] { "1.txt", "2.txt" })
             {
@@ -128,8 +123,8 @@ namespace IROTG.Tests
             Assert.Equal(Color.Red, data1.ForeColor);
             Assert.True(Ui.Until(() => data1.Text == "Error"));
             Assert.Equal(Color.FromArgb(255, 152, 0), data1.ForeColor);
-            Assert.Equal(new[] { "Lower", "High", "Error" }, new[] { Cell(form, 0, 2), Cell(form, 1, 2), Cell(form, 2, 2) });
-            Assert.Equal("Data abnormal : High;", Cell(form, 1, 3));
+            Assert.Equal(new[] { "Lower", "High", "Error" }, new[] { Ui.Cell(form, 0, 2), Ui.Cell(form, 1, 2), Ui.Cell(form, 2, 2) });
+            Assert.Equal("Data abnormal : High;", Ui.Cell(form, 1, 3));
             Assert.Empty(Ui.Get<Chart>(form, "chart1").Series[0].Points);
             Ui.Stop(form);
             Ui.Kill(device);

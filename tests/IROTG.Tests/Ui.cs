@@ -52,6 +52,12 @@ namespace IROTG.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
         }
 
+        /// <summary>The text of a cell of the readings table.</summary>
+        public static string Cell(MainForm form, int row, int col)
+        {
+            return (string)Get<DataGridView>(form, "dataTable").Rows[row].Cells[col].Value;
+        }
+
         public static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
