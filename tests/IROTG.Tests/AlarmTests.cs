@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -25,10 +28,21 @@ namespace IROTG.Tests
             s.Content = "Check the oven";
         }
 
+        /// <summary>A port on this machine that nothing listens on.</summary>
+        static string FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port.ToString();
+        }
+
         [Fact]
         public void J8_AlarmsAboveAndBelowTheLimitsPlayAndSendMail()
         {
-            Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:2526") { UseShellExecute = false, RedirectStandardOutput = true });
+            string port = FreePort();
+            Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + port) { UseShellExecute = false, RedirectStandardOutput = true });
             StringBuilder mails = new StringBuilder();
             smtp.OutputDataReceived += (o, e) => { lock (mails) mails.AppendLine(e.Data); };
             smtp.BeginOutputReadLine();
@@ -36,20 +50,24 @@ namespace IROTG.Tests
             StringWriter played = new StringWriter();
             Console.SetOut(played);
             var device = Ui.Device("36.5,39.0,34.0,36.5,36.5,36.5,36.5,36.5");
-            MainForm form = Ui.Start("en", s => Alarms(s, "2526"));
+            MainForm form = Ui.Start("en", s => Alarms(s, port));
+            List<string> failures;
             try
             {
-                Ui.Open(form);
-                Assert.True(Ui.Until(() => Ui.Get<Label>(form, "sendCount").Text == "2"));
+                failures = Ui.Modal(() => { Ui.Open(form); Ui.Until(() => Ui.Get<Label>(form, "sendCount").Text == "2"); });
             }
             finally
             {
                 Console.SetOut(console);
+                smtp.Kill();
+                Ui.Kill(device);
             }
+            Assert.Empty(failures);
+            Assert.Equal("2", Ui.Get<Label>(form, "sendCount").Text);
             Assert.Equal("", Ui.Cell(form, 0, 3));
             Assert.Equal("Data exceeds the upper limit, current upper limit : 38;", Ui.Cell(form, 1, 3));
             Assert.Equal("Data below limit, current lower limit : 35;", Ui.Cell(form, 2, 3));
-            Assert.True(Ui.Until(() => { lock (mails) return Regex.Matches(mails.ToString(), "END MESSAGE").Count == 2; }));
+            Assert.True(Ui.Until(() => { lock (mails) return Regex.Matches(mails.ToString(), "END MESSAGE").Count == 2; }, 1000));
             string[] sent = Regex.Split(mails.ToString(), "MESSAGE FOLLOWS").Skip(1).ToArray();
             Assert.All(sent, m => Assert.Contains("Subject: Oven alarm", m));
             //正文为 base64 编码的 UTF-8
@@ -59,15 +77,13 @@ namespace IROTG.Tests
             Assert.Equal("Check the oven\nData below limit, current lower limit : 35, current temp : 34.0", bodies[1]);
             Assert.Equal(2, played.ToString().Split('\n').Count(l => l.Contains("play: /sounds/alert.wav")));
             Ui.Stop(form);
-            Ui.Kill(device);
-            smtp.Kill();
         }
 
         [Fact]
         public void J8_FailedSendShowsItsReasonOnce()
         {
             var device = Ui.Device("39.0,34.0");
-            MainForm form = Ui.Start("en", s => { Alarms(s, "2599"); s.SoundAlarm = 0; });
+            MainForm form = Ui.Start("en", s => { Alarms(s, FreePort()); s.SoundAlarm = 0; });
             AxWMPLib.AxWindowsMediaPlayer player = form.axWindowsMediaPlayer1;
             var texts = Ui.Modal(() =>
             {
