@@ -4,7 +4,8 @@
 Opens a pseudo-terminal, links its port where it is told (default /dev/ttyUSB0) and answers the
 device's serial protocol from its own state: work mode, emissivity material and the six calibration
 factors. The object temperatures it reports come from the command line, a list it cycles through:
-numbers, or Low / High / Over. It prints each command and reply.
+numbers, Low / High / Over, or other text, sent as the whole line (such as a reading cut short,
+OBJ_Temp:36.5). It prints each command and reply.
 
     python3 device.py 36.5,37.2,Low,38.9,Over [--link /dev/ttyUSB0]
 """
@@ -63,6 +64,8 @@ class Device:
                 return "Ambient_Temp:25.00[C],OBJ:Over"
             if temp in ("Low", "High"):
                 return "Ambient_Temp:25.00[C],OBJ_Temp:" + temp
+            if not re.fullmatch(r"-?[\d.]+", temp):
+                return temp
             return "Ambient_Temp:25.00[C],OBJ_Temp:%s[C]" % temp
 
 

@@ -609,7 +609,7 @@ namespace IROTG
             {
                 lock (lockSP)
                 {
-
+                    dataDealList.Clear();//上次处理出错时队列未清空，先清空
                     string receiveStr = "";
                     int num = port1.BytesToRead;
                     byte[] tempArr = new byte[num];

@@ -113,20 +113,26 @@ namespace IROTG.Tests
         [Fact]
         public void J7_OutOfRangeRepliesShowAsDataAbnormal()
         {
-            var device = Ui.Device("Low,High,Over");
+            var device = Ui.Device("Low,High,Over,OBJ_Temp:36.5");
             MainForm form = Ui.Start();
             Ui.Open(form);
             Label data1 = Ui.Get<Label>(form, "data1");
-            Assert.True(Ui.Until(() => data1.Text == "Lower"));
-            Assert.Equal(Color.Blue, data1.ForeColor);
-            Assert.True(Ui.Until(() => data1.Text == "High"));
-            Assert.Equal(Color.Red, data1.ForeColor);
-            Assert.True(Ui.Until(() => data1.Text == "Error"));
-            Assert.Equal(Color.FromArgb(255, 152, 0), data1.ForeColor);
-            Assert.Equal(new[] { "Lower", "High", "Error" }, new[] { Ui.Cell(form, 0, 2), Ui.Cell(form, 1, 2), Ui.Cell(form, 2, 2) });
-            Assert.Equal("Data abnormal : High;", Ui.Cell(form, 1, 3));
-            Assert.Empty(Ui.Get<Chart>(form, "chart1").Series[0].Points);
-            Ui.Stop(form);
+            //截断的一行无法解析时弹出错误；之后的读数照常
+            Ui.Modal(() =>
+            {
+                Assert.True(Ui.Until(() => data1.Text == "Lower"));
+                Assert.Equal(Color.Blue, data1.ForeColor);
+                Assert.True(Ui.Until(() => data1.Text == "High"));
+                Assert.Equal(Color.Red, data1.ForeColor);
+                Assert.True(Ui.Until(() => data1.Text == "Error"));
+                Assert.Equal(Color.FromArgb(255, 152, 0), data1.ForeColor);
+                Assert.True(Ui.Until(() => Ui.Cell(form, 3, 2) != null));
+                Assert.Equal(new[] { "Lower", "High", "Error", "Lower" }, Enumerable.Range(0, 4).Select(row => Ui.Cell(form, row, 2)));
+                Assert.Equal("Data abnormal : High;", Ui.Cell(form, 1, 3));
+                Assert.Empty(Ui.Get<Chart>(form, "chart1").Series[0].Points);
+                Ui.Stop(form);
+                Ui.Pump(500);
+            });
             Ui.Kill(device);
         }
     }
