@@ -205,6 +205,7 @@ namespace TEMPer
         {
             if (IsDeviceOpen())
             {
+                //ChangeWorkMode(1) 发送 SetWorkMode:0（体温），ChangeWorkMode(0) 发送 SetWorkMode:1（物体）
                 mf.ChangeWorkMode(workModeCbx.SelectedIndex == 0 ? 1 : 0);
                 await ShowDeviceResult();
             }
