@@ -39,7 +39,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J8_AlarmsAboveAndBelowTheLimitsPlayAndSendMail()
+        public void AlarmsAboveAndBelowTheLimitsPlayAndSendMail()
         {
             string port = FreePort();
             Process smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + port) { UseShellExecute = false, RedirectStandardOutput = true });
@@ -80,7 +80,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J8_FailedSendShowsItsReasonOnce()
+        public void FailedSendShowsItsReasonOnce()
         {
             var device = Ui.Device("39.0,34.0");
             MainForm form = Ui.Start("en", s => { Alarms(s, FreePort()); s.SoundAlarm = 0; });

@@ -6,7 +6,7 @@ namespace IROTG.Tests
     public class CloseTests
     {
         [Fact]
-        public void J13_CloseHidesToTheTrayAndADoubleClickShowsTheWindow()
+        public void CloseHidesToTheTrayAndADoubleClickShowsTheWindow()
         {
             MainForm form = Ui.Start("en", s => s.CloseOperate = 0);
             form.Close();
@@ -20,7 +20,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J13_CloseEndsTheProgramWithCloseOperate1()
+        public void CloseEndsTheProgramWithCloseOperate1()
         {
             var device = Ui.Device("36.5");
             MainForm form = Ui.Start("en", s => s.CloseOperate = 1);
@@ -34,7 +34,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J13_TrayExitEndsTheProgramWhateverCloseOperateSays()
+        public void TrayExitEndsTheProgramWhateverCloseOperateSays()
         {
             MainForm form = Ui.Start("en", s => s.CloseOperate = 0);
             form.Close();

@@ -10,7 +10,7 @@ namespace IROTG.Tests
     public class DeviceTests
     {
         [Fact]
-        public void J2_SearchListsTheDevicePort()
+        public void SearchListsTheDevicePort()
         {
             var device = Ui.Device("36.5");
             MainForm form = Ui.Start();
@@ -21,7 +21,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J3_J5_OpenRunsTheHandshakeAndCloseCloses()
+        public void OpenRunsTheHandshakeAndCloseCloses()
         {
             var device = Ui.Device("36.5");
             MainForm form = Ui.Start();
@@ -40,7 +40,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J3_PortThatDoesNotAnswerIsClosedWithAMessage()
+        public void PortThatDoesNotAnswerIsClosedWithAMessage()
         {
             var device = Ui.Device("36.5");
             System.Diagnostics.Process.Start("kill", "-STOP " + device.Id).WaitForExit();
@@ -60,7 +60,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J3_OpenWithNoPortSelectedShowsAnError()
+        public void OpenWithNoPortSelectedShowsAnError()
         {
             MainForm form = Ui.Start();
             var texts = Ui.Modal(() => Ui.Click(form, "button1"));
@@ -70,7 +70,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J6_ReadingsInCelsiusWithTableCurveAndFile()
+        public void ReadingsInCelsiusWithTableCurveAndFile()
         {
             var device = Ui.Device("36.5,38.1");
             MainForm form = Ui.Start("en", s => { s.shang = 38; s.xia = 36; s.tempUpper1 = 50; });
@@ -92,7 +92,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J6_FahrenheitTxtAndANewFileAfterFileMax()
+        public void FahrenheitTxtAndANewFileAfterFileMax()
         {
             var device = Ui.Device("36.5");
             MainForm form = Ui.Start("en", s => { s.Unit = 2; s.FileType = 2; s.FileMax = 1; });
@@ -111,7 +111,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J7_OutOfRangeRepliesShowAsDataAbnormal()
+        public void OutOfRangeRepliesShowAsDataAbnormal()
         {
             var device = Ui.Device("Low,High,Over,OBJ_Temp:36.5");
             MainForm form = Ui.Start();

@@ -10,7 +10,7 @@ namespace IROTG.Tests
     public class MainWindowTests
     {
         [Fact]
-        public void J1_WindowOpensInTheSetLanguage()
+        public void WindowOpensInTheSetLanguage()
         {
             foreach (string lang in new[] { "en", "zh-CHS" })
             {
@@ -35,7 +35,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J9_TableAndCurveSwitch()
+        public void TableAndCurveSwitch()
         {
             MainForm form = Ui.Start();
             Ui.Click(form, "skinButton2");
@@ -51,7 +51,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J11_AboutShowsTheVersions()
+        public void AboutShowsTheVersions()
         {
             MainForm form = Ui.Start();
             DeviceConfig.devVersion = "IROTG20A V2.0\r\n";
@@ -63,7 +63,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J12_IntroduceInTheSetLanguage()
+        public void IntroduceInTheSetLanguage()
         {
             MainForm form = Ui.Start("zh-CHS");
             var texts = Ui.Modal(() => Ui.Call(form, "IntroduceLabel_Click", form, System.EventArgs.Empty));
@@ -73,7 +73,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J14_DraggingTheNavigationBarMovesTheWindow()
+        public void DraggingTheNavigationBarMovesTheWindow()
         {
             MainForm form = Ui.Start();
             Ui.Call(form, "NagvationPanel_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 30, 20, 0));

@@ -32,7 +32,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J10_SavingStoresAndAppliesTheSettings()
+        public void SavingStoresAndAppliesTheSettings()
         {
             MainForm form = Ui.Start();
             SetForm set = Open(form);
@@ -64,7 +64,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J10_AValueThatIsNotANumberIsRefused()
+        public void AValueThatIsNotANumberIsRefused()
         {
             MainForm form = Ui.Start();
             int fileMax = Properties.Settings.Default.FileMax;
@@ -83,7 +83,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J10_LanguageSwitchTurnsTheMainWindow()
+        public void LanguageSwitchTurnsTheMainWindow()
         {
             MainForm form = Ui.Start("zh-CHS");
             SetForm set = Open(form);
@@ -104,7 +104,7 @@ namespace IROTG.Tests
         }
 
         [Fact]
-        public void J10_DeviceSettingsAreConfirmedByTheDevice()
+        public void DeviceSettingsAreConfirmedByTheDevice()
         {
             MainForm form = Ui.Start();
             SetForm set = Open(form);
