@@ -166,7 +166,7 @@ namespace IROTG
             else
             {
                 //开启端口
-                bool ff = false;
+                bool isOpened = false;
                 try
                 {
                     string[] sPortNames = SerialPort.GetPortNames();
@@ -185,16 +185,16 @@ namespace IROTG
 
                             if (port1.IsOpen)
                             {
-                                ff = true;
+                                isOpened = true;
                             }
                         }
                     }
                 }
                 catch
                 {
-                    ff = false;
+                    isOpened = false;
                 }
-                if (ff)
+                if (isOpened)
                 {
                     countTime = 5;
                     comboBox1.Enabled = false;
@@ -214,7 +214,7 @@ namespace IROTG
             }
         }
         private int countTime = 5;
-        private bool ff = false;
+        private bool isWaitOver = false;
         private bool isReceiveOrder = false;
         /// <summary>
         /// 判断是否在5s内收到回复
@@ -228,9 +228,9 @@ namespace IROTG
             if (countTime == 0)
             {
                 isReceOrderTimer.Stop();
-                if (!ff && !isReceiveOrder)
+                if (!isWaitOver && !isReceiveOrder)
                 {
-                    ff = true;
+                    isWaitOver = true;
                     if (Properties.Settings.Default.language.Equals("en"))
                     {
                         MessageBox.Show("Device connected error,select other COM port try again!");
@@ -245,7 +245,7 @@ namespace IROTG
             }
             else
             {
-                ff = false;
+                isWaitOver = false;
                 //收到回复的话定时器就停止，否则继续倒计时
                 if (!isReceiveOrder)
                 {
@@ -253,7 +253,7 @@ namespace IROTG
                 }
                 else
                 {
-                    ff = true;
+                    isWaitOver = true;
                     isReceOrderTimer.Stop();
                 }
 
@@ -626,12 +626,12 @@ namespace IROTG
                                 //获取回车符出现的次数
                                 int cntNum = tempArr.Count(p => p == Convert.ToByte(10));
 
-                                int ggg = 0;
+                                int lineIndex = 0;
                                 List<byte> remainByteList = new List<byte>();
                                 for (int i = 0; i < cntNum; i++)
                                 {
                                     List<byte> outByteList = new List<byte>();
-                                    int jj = 0;
+                                    int passedLines = 0;
                                     for (int j = 0; j < tempArr.Length; j++)
                                     {
 
@@ -642,9 +642,9 @@ namespace IROTG
                                         }
                                         if (tempArr[j] == 10)
                                         {
-                                            if (jj == dataDealList.Count)
+                                            if (passedLines == dataDealList.Count)
                                             {
-                                                ggg++;
+                                                lineIndex++;
                                                 outByteList.Add(tempArr[j]);
                                                 dataDealList.Add(outByteList.ToArray());
                                                 if (dataDealList.Count == cntNum)
@@ -655,13 +655,13 @@ namespace IROTG
                                             }
                                             else
                                             {
-                                                jj++;
+                                                passedLines++;
                                                 continue;
                                             }
                                         }
                                         else
                                         {
-                                            if (jj == ggg)
+                                            if (passedLines == lineIndex)
                                             {
                                                 outByteList.Add(tempArr[j]);
                                             }
@@ -715,12 +715,12 @@ namespace IROTG
 
                                 int cntNum = byteData2.Count(p => p == Convert.ToByte(10));
 
-                                int ggg = 0;
+                                int lineIndex = 0;
                                 List<byte> remainByteList = new List<byte>();
                                 for (int i = 0; i < cntNum; i++)
                                 {
                                     List<byte> outByteList = new List<byte>();
-                                    int jj = 0;
+                                    int passedLines = 0;
                                     for (int j = 0; j < byteData2.Length; j++)
                                     {
 
@@ -731,9 +731,9 @@ namespace IROTG
                                         }
                                         if (byteData2[j] == 10)
                                         {
-                                            if (jj == dataDealList.Count)
+                                            if (passedLines == dataDealList.Count)
                                             {
-                                                ggg++;
+                                                lineIndex++;
                                                 outByteList.Add(byteData2[j]);
                                                 dataDealList.Add(outByteList.ToArray());
                                                 if (dataDealList.Count == cntNum)
@@ -744,13 +744,13 @@ namespace IROTG
                                             }
                                             else
                                             {
-                                                jj++;
+                                                passedLines++;
                                                 continue;
                                             }
                                         }
                                         else
                                         {
-                                            if (jj == ggg)
+                                            if (passedLines == lineIndex)
                                             {
                                                 outByteList.Add(byteData2[j]);
                                             }
@@ -781,23 +781,22 @@ namespace IROTG
 
                     if (dataDealList.Count != 0)
                     {
-                        foreach (byte[] ggggData in dataDealList)
+                        foreach (byte[] lineData in dataDealList)
                         {
-                            receiveStr = Encoding.ASCII.GetString(ggggData);
+                            receiveStr = Encoding.ASCII.GetString(lineData);
 
                             Print(receiveStr, true);
                             this.Invoke(new EventHandler(delegate
                             {
                                 if (string.IsNullOrEmpty(receiveStr)) return;
                                
-                                string tt = receiveStr;
-                                if (tt.Contains("Calib"))
+                                if (receiveStr.Contains("Calib"))
                                 {
-                                    string cc = tt.Substring(tt.IndexOf(":") + 1);
-                                    double dd = 0.0;
+                                    string calibStr = receiveStr.Substring(receiveStr.IndexOf(":") + 1);
+                                    double calibValue = 0.0;
                                     try
                                     {
-                                        dd = double.Parse(cc);
+                                        calibValue = double.Parse(calibStr);
                                     }
                                     catch (Exception ex)
                                     {
@@ -806,164 +805,164 @@ namespace IROTG
                                         SaveErrorLog(ex.StackTrace);
                                     }
 
-                                    if (tt.Contains("Calib_5:"))
+                                    if (receiveStr.Contains("Calib_5:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz1"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz1", dd);
+                                            DeviceConfig.calibMap.Add("jz1", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz1"] = dd;
+                                            DeviceConfig.calibMap["jz1"] = calibValue;
                                         }
                                         SendCMD(CMD.ReadCalib15_16);
                                     }
-                                    else if (tt.Contains("Calib_15:"))
+                                    else if (receiveStr.Contains("Calib_15:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz2"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz2", dd);
+                                            DeviceConfig.calibMap.Add("jz2", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz2"] = dd;
+                                            DeviceConfig.calibMap["jz2"] = calibValue;
                                         }
                                         SendCMD(CMD.ReadCalib25_26);
                                     }
-                                    else if (tt.Contains("Calib_25:"))
+                                    else if (receiveStr.Contains("Calib_25:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz3"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz3", dd);
+                                            DeviceConfig.calibMap.Add("jz3", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz3"] = dd;
+                                            DeviceConfig.calibMap["jz3"] = calibValue;
                                         }
                                         SendCMD(CMD.ReadCalib35_36);
                                     }
-                                    else if (tt.Contains("Calib_35:"))
+                                    else if (receiveStr.Contains("Calib_35:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz4"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz4", dd);
+                                            DeviceConfig.calibMap.Add("jz4", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz4"] = dd;
+                                            DeviceConfig.calibMap["jz4"] = calibValue;
                                         }
                                         SendCMD(CMD.ReadCalib45_46);
                                     }
-                                    else if (tt.Contains("Calib_45:"))
+                                    else if (receiveStr.Contains("Calib_45:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz5"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz5", dd);
+                                            DeviceConfig.calibMap.Add("jz5", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz5"] = dd;
+                                            DeviceConfig.calibMap["jz5"] = calibValue;
                                         }
                                         SendCMD(CMD.ReadCalib55_56);
                                     }
-                                    else if (tt.Contains("Calib_55:"))
+                                    else if (receiveStr.Contains("Calib_55:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz6"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz6", dd);
+                                            DeviceConfig.calibMap.Add("jz6", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz6"] = dd;
+                                            DeviceConfig.calibMap["jz6"] = calibValue;
                                         }
                                         SendCMD(CMD.workModeCmd);
                                     }
-                                    if (tt.Contains("Calib[0]-[10]:"))
+                                    if (receiveStr.Contains("Calib[0]-[10]:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz1"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz1", dd);
+                                            DeviceConfig.calibMap.Add("jz1", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz1"] = dd;
+                                            DeviceConfig.calibMap["jz1"] = calibValue;
                                         }
                                     }
-                                    else if (tt.Contains("Calib[10]-[20]:"))
+                                    else if (receiveStr.Contains("Calib[10]-[20]:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz2"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz2", dd);
+                                            DeviceConfig.calibMap.Add("jz2", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz2"] = dd;
+                                            DeviceConfig.calibMap["jz2"] = calibValue;
                                         }
                                     }
-                                    else if (tt.Contains("Calib[20]-[30]:"))
+                                    else if (receiveStr.Contains("Calib[20]-[30]:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz3"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz3", dd);
+                                            DeviceConfig.calibMap.Add("jz3", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz3"] = dd;
+                                            DeviceConfig.calibMap["jz3"] = calibValue;
                                         }
                                     }
-                                    else if (tt.Contains("Calib[30]-[40]:"))
+                                    else if (receiveStr.Contains("Calib[30]-[40]:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz4"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz4", dd);
+                                            DeviceConfig.calibMap.Add("jz4", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz4"] = dd;
+                                            DeviceConfig.calibMap["jz4"] = calibValue;
                                         }
                                     }
-                                    else if (tt.Contains("Calib[40]-[50]:"))
+                                    else if (receiveStr.Contains("Calib[40]-[50]:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz5"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz5", dd);
+                                            DeviceConfig.calibMap.Add("jz5", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz5"] = dd;
+                                            DeviceConfig.calibMap["jz5"] = calibValue;
                                         }
                                     }
-                                    else if (tt.Contains("Calib[50]-[60]:"))
+                                    else if (receiveStr.Contains("Calib[50]-[60]:"))
                                     {
                                         if (!DeviceConfig.calibMap.ContainsKey("jz6"))
                                         {
-                                            DeviceConfig.calibMap.Add("jz6", dd);
+                                            DeviceConfig.calibMap.Add("jz6", calibValue);
                                         }
                                         else
                                         {
-                                            DeviceConfig.calibMap["jz6"] = dd;
+                                            DeviceConfig.calibMap["jz6"] = calibValue;
                                         }
                                     }
                                     isReceiveCalibCMD = true;
                                 }
-                                else if (tt.Contains("IROTG20A"))
+                                else if (receiveStr.Contains("IROTG20A"))
                                 {
                                     isReceiveOrder = true;
                                     isReceOrderTimer.Enabled = false;
                                     //解析返回的命令内容
-                                    DeviceConfig.devVersion = tt;
+                                    DeviceConfig.devVersion = receiveStr;
                                     DeviceConfig.lowest = -40.0;
                                     DeviceConfig.highest = 125.0;
                                     SendCMD(CMD.EmissivityCmd);
 
                                 }
-                                else if (tt.Contains("Serial_number"))
+                                else if (receiveStr.Contains("Serial_number"))
                                 {
-                                    int aa = tt.IndexOf(":");
-                                    int bb = tt.LastIndexOf(":");
-                                    string dd = tt.Substring(aa + 1, tt.IndexOf(",") - aa - 1);
-                                    string ee = tt.Substring(bb + 1);
-                                    DeviceConfig.essValue = dd + ":" + ee;
+                                    int firstColon = receiveStr.IndexOf(":");
+                                    int lastColon = receiveStr.LastIndexOf(":");
+                                    string serialNumber = receiveStr.Substring(firstColon + 1, receiveStr.IndexOf(",") - firstColon - 1);
+                                    string emissivity = receiveStr.Substring(lastColon + 1);
+                                    DeviceConfig.essValue = serialNumber + ":" + emissivity;
                                     if (!PublicConfig.isSetess)
                                     {
                                         SendCMD("Read_S_Calib5-6");
@@ -978,46 +977,46 @@ namespace IROTG
                                  
                                 }
                                 //判断是否为温度
-                                else if (tt.Contains("Temp"))
+                                else if (receiveStr.Contains("Temp"))
                                 {
                                     isReceiveOrder = true;
                                     isReceOrderTimer.Enabled = false;
                                     string tempStr = "";
                                     //If the measureed object temperature is lower than measurement range, it will return the following data
-                                    if (tt.Contains("Low"))
+                                    if (receiveStr.Contains("Low"))
                                     {
                                         tempStr = "Lower";
                                     }
-                                    else if (tt.Contains("High"))
+                                    else if (receiveStr.Contains("High"))
                                     {
                                         tempStr = "High";
                                     }
                                     //if measured temperature is higher than measurement range, it will return the following data
-                                    else if (tt.Contains("OBJ:Over"))
+                                    else if (receiveStr.Contains("OBJ:Over"))
                                     {
                                         tempStr = "Error";
                                     }
-                                    else if (tt.Contains("_Over"))
+                                    else if (receiveStr.Contains("_Over"))
                                     {
                                         tempStr = "Error";
                                     }
                                     //Response data when executing temperature reading command
                                     else
                                     {
-                                        string aString = tt.Split(',')[1];
+                                        string aString = receiveStr.Split(',')[1];
                                         tempStr = aString.Substring(aString.IndexOf(":") + 1, aString.IndexOf("[") - aString.IndexOf(":") - 1).Trim();
                                     }
                                         if (idx % 2 == 0)
                                         {
                                             if (PublicConfig.IsNum(tempStr))
                                             {
-                                                double ff = double.Parse(tempStr);
-                                                if (ff >= DeviceConfig.shang)
+                                                double temp = double.Parse(tempStr);
+                                                if (temp >= DeviceConfig.shang)
                                                 {
                                                     data1.ForeColor = Color.Red;
 
                                                 }
-                                                else if (ff < DeviceConfig.xia)
+                                                else if (temp < DeviceConfig.xia)
                                                 {
                                                     data1.ForeColor = Color.Blue;
                                                 }
@@ -1048,13 +1047,13 @@ namespace IROTG
                                         {
                                             if (PublicConfig.IsNum(tempStr))
                                             {
-                                                double ff = double.Parse(tempStr);
-                                                if (ff >= DeviceConfig.shang)
+                                                double temp = double.Parse(tempStr);
+                                                if (temp >= DeviceConfig.shang)
                                                 {
                                                     data1.ForeColor = Color.Red;
 
                                                 }
-                                                else if (ff < DeviceConfig.xia)
+                                                else if (temp < DeviceConfig.xia)
                                                 {
                                                     data1.ForeColor = Color.Blue;
                                                 }
@@ -1106,11 +1105,11 @@ namespace IROTG
                                         Print(tempStr);
 
                                 }
-                                else if (tt.Contains("WorkMode"))
+                                else if (receiveStr.Contains("WorkMode"))
                                 {
-                                    string ss = tt.Substring(tt.IndexOf(":") + 1, 1);
+                                    string modeStr = receiveStr.Substring(receiveStr.IndexOf(":") + 1, 1);
 
-                                    DeviceConfig.workMode = Convert.ToInt32(ss);
+                                    DeviceConfig.workMode = Convert.ToInt32(modeStr);
                                     if (DeviceConfig.workMode == 1)
                                     {
                                         if (Properties.Settings.Default.language.Equals("en"))
