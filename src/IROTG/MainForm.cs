@@ -239,7 +239,7 @@ namespace IROTG
                     {
                         MessageBox.Show("设备识别错误！请重新选择端口再试！");
                     }
-                    ClosePortResouces();
+                    ClosePortResources();
                     ChangeCOMStatus();
                 }
             }
@@ -262,7 +262,7 @@ namespace IROTG
         /// <summary>
         /// 关闭端口资源
         /// </summary>
-        public void ClosePortResouces()
+        public void ClosePortResources()
         {
             if (port1.IsOpen)
             {
@@ -280,7 +280,7 @@ namespace IROTG
         /// <summary>
         /// 开启端口资源
         /// </summary>
-        public void OpenPortResouces()
+        public void OpenPortResources()
         {
             if (!port1.IsOpen)
             {
@@ -965,7 +965,7 @@ namespace IROTG
                                     DeviceConfig.essValue = serialNumber + ":" + emissivity;
                                     if (!PublicConfig.isSetess)
                                     {
-                                        SendCMD("Read_S_Calib5-6");
+                                        SendCMD(CMD.ReadCalib5_6);
                                     }
                                     if (PublicConfig.isSetess)
                                     {
@@ -1086,7 +1086,7 @@ namespace IROTG
                                         }
                                         else
                                         {
-                                            if (PublicConfig.IsDoule(tempStr))
+                                            if (PublicConfig.IsDouble(tempStr))
                                             {
                                                 DeviceConfig.data1 = (PublicConfig.GetDoubleFormat(tempStr) * 1.8 + 32).ToString("F2");
                                             }
@@ -1165,7 +1165,7 @@ namespace IROTG
             }
 
         }
-        private String unitSymbpl = "";
+        private String unitSymbol = "";
         private StringBuilder emailContinueSb = new StringBuilder();
         /// <summary>
         /// 根据数据填充界面详情
@@ -1174,26 +1174,26 @@ namespace IROTG
         {
             if (Properties.Settings.Default.Unit == 1)
             {
-                unitSymbpl = "°C";
+                unitSymbol = "°C";
             }
             else
             {
-                unitSymbpl = "°F";
+                unitSymbol = "°F";
             }
-            if (PublicConfig.IsDoule(DeviceConfig.data1))
+            if (PublicConfig.IsDouble(DeviceConfig.data1))
             {
-                data1.Text = DeviceConfig.data1 + unitSymbpl;
+                data1.Text = DeviceConfig.data1 + unitSymbol;
 
                 double max = Convert.ToDouble(PublicConfig.GetMaxData(DeviceConfig.data1, dataMax1.Text));
                 double min = Convert.ToDouble(PublicConfig.GetMinData(DeviceConfig.data1, dataMin1.Text));
 
 
-                dataMax1.Text = max.ToString() + unitSymbpl;
+                dataMax1.Text = max.ToString() + unitSymbol;
 
 
-                dataMin1.Text = min.ToString() + unitSymbpl;
+                dataMin1.Text = min.ToString() + unitSymbol;
 
-                dataAvg1.Text = PublicConfig.GetAvgData(DeviceConfig.data1, dataAvg1.Text, dataIndex) + unitSymbpl;
+                dataAvg1.Text = PublicConfig.GetAvgData(DeviceConfig.data1, dataAvg1.Text, dataIndex) + unitSymbol;
 
                 DeviceConfig.dataMax = max;
                 DeviceConfig.dataMin = min;
@@ -1206,7 +1206,7 @@ namespace IROTG
 
             if (Properties.Settings.Default.SendStart == 1 && Properties.Settings.Default.SendType == 2)
             {
-                emailContinueSb.Append(PublicConfig.GetTime() + "\r" + DeviceConfig.data1 + unitSymbpl + "\n");
+                emailContinueSb.Append(PublicConfig.GetTime() + "\r" + DeviceConfig.data1 + unitSymbol + "\n");
             }
             FillTable();//填充表格
             FillCurve();
@@ -1222,22 +1222,21 @@ namespace IROTG
             string alert = CheckAlarm();
             //序列 时间 温度 事件
 
-            string str = "";
-            str = (dataIndex + 1) + "|" + PublicConfig.GetTime() + "|" + data1.Text + "|" + alert;
+            string str = (dataIndex + 1) + "|" + PublicConfig.GetTime() + "|" + data1.Text + "|" + alert;
 
           
 
             if (!string.IsNullOrEmpty(str))
             {
-                string[] tt = str.Split('|');
+                string[] cells = str.Split('|');
                 if (dataIndex < 16)
                 {
                     DataGridViewRow row = dataTable.Rows[dataIndex];
-                    for (int i = 0; i < tt.Length; i++)
-                        row.Cells[i].Value = tt[i];
+                    for (int i = 0; i < cells.Length; i++)
+                        row.Cells[i].Value = cells[i];
                 }
                 else
-                    dataTable.Rows.Add(tt);
+                    dataTable.Rows.Add(cells);
                 if (dataIndex > 1000)
                 {
                     dataTable.Columns[0].Width = 180;
@@ -1263,13 +1262,13 @@ namespace IROTG
         }
         private void FillCurve()
         {
-            if (PublicConfig.IsDoule(DeviceConfig.data1))
+            if (PublicConfig.IsDouble(DeviceConfig.data1))
             {
                 double max = 0;
                 double min = 0;
-                string ddds = PublicConfig.GetMille();
+                string timeLabel = PublicConfig.GetMille();
 
-                chart1.Series[0].Points.InsertXY(chart1.Series[0].Points.Count, ddds, PublicConfig.GetDoubleFormat(DeviceConfig.data1)
+                chart1.Series[0].Points.InsertXY(chart1.Series[0].Points.Count, timeLabel, PublicConfig.GetDoubleFormat(DeviceConfig.data1)
 
           );
 
@@ -1277,32 +1276,32 @@ namespace IROTG
 
                 max = DeviceConfig.dataMax;
                 min = DeviceConfig.dataMin;
-                double ff = max - min;
+                double range = max - min;
 
 
 
 
-                if (ff < 5)
+                if (range < 5)
                 {
                     min -= 2;
                     max += 2;
                 }
-                else if (ff > 10 && ff < 20)
+                else if (range > 10 && range < 20)
                 {
                     min -= 5;
                     max += 5;
                 }
-                else if (ff > 20 && ff < 30)
+                else if (range > 20 && range < 30)
                 {
                     min -= 8;
                     max += 8;
                 }
-                else if (ff > 30 && ff < 40)
+                else if (range > 30 && range < 40)
                 {
                     min -= 10;
                     max += 10;
                 }
-                else if (ff > 40 && ff < 50)
+                else if (range > 40 && range < 50)
                 {
                     min -= 15;
                     max += 15;
@@ -1391,7 +1390,7 @@ namespace IROTG
         private string CheckAlarm()
         {
             StringBuilder sb = new StringBuilder();
-            if (PublicConfig.IsDoule(DeviceConfig.data1))
+            if (PublicConfig.IsDouble(DeviceConfig.data1))
             {
                 if (PublicConfig.GetDoubleFormat(DeviceConfig.data1) > Properties.Settings.Default.tempUpper1)
                 {
@@ -1425,7 +1424,7 @@ namespace IROTG
             if (Properties.Settings.Default.SendStart == 1)
             {
 
-                Thread tSend = new Thread(SendEamil);
+                Thread tSend = new Thread(SendEmail);
                 tSend.Start(str);
             }
         }
@@ -1434,7 +1433,7 @@ namespace IROTG
         /// 发送报警邮件
         /// </summary>
         /// <param name="obj"></param>
-        private void SendEamil(object obj)
+        private void SendEmail(object obj)
         {
             try
             {
@@ -1460,7 +1459,7 @@ namespace IROTG
                     //设置标题
                     msg.Subject = string.IsNullOrEmpty(Properties.Settings.Default.Subject) ? "Alarm Email" : Properties.Settings.Default.Subject;
                     //设置邮件内容
-                    msg.Body = Properties.Settings.Default.Content + "\n" + obj??null;
+                    msg.Body = Properties.Settings.Default.Content + "\n" + obj;
                     //设置编码
                     msg.BodyEncoding = Encoding.UTF8;
                     //设置格式
@@ -1487,14 +1486,14 @@ namespace IROTG
                     {
                         this.Invoke(new EventHandler(delegate
                         {
-                            isureMailCount++;
-                            if (isureMailCount > 1)
+                            failedMailCount++;
+                            if (failedMailCount > 1)
                             {
                                 //发送失败不用弹出框提示
                             }
                             else
                             {
-                                ReportEmailIssure((Properties.Settings.Default.language.Equals("en")?"detail to see: ": "具体原因") + ex.ToString());
+                                ReportEmailIssue((Properties.Settings.Default.language.Equals("en")?"detail to see: ": "具体原因") + ex.ToString());
                             }
                         }));
                        
@@ -1517,15 +1516,15 @@ namespace IROTG
         }
         private int totalCount = 0;
         private int successCount = 0;
-        private int isureMailCount = 0;
+        private int failedMailCount = 0;
         /// <summary>
         /// 提示发件失败原因
         /// </summary>
-        /// <param name="issure"></param>
-        private void ReportEmailIssure(String issure)
+        /// <param name="issue"></param>
+        private void ReportEmailIssue(String issue)
         {
 
-            MessageBox.Show((Properties.Settings.Default.language.Equals("en")? "fail to send email,detail to see:" : "发送邮件失败！具体原因:\r\n") + issure);
+            MessageBox.Show((Properties.Settings.Default.language.Equals("en")? "fail to send email,detail to see:" : "发送邮件失败！具体原因:\r\n") + issue);
         }
         /// <summary>
         /// 界面切换按钮点击事件

@@ -74,7 +74,7 @@ namespace IROTG
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static bool IsDoule(string str)
+        public static bool IsDouble(string str)
         {
             double d;
             return double.TryParse(str, out d);
@@ -96,7 +96,7 @@ namespace IROTG
         private static string GetShownValue(string shownText)
         {
             string val = shownText.Replace("°C", "").Replace("°F", "");
-            return IsDoule(val) ? val : null;
+            return IsDouble(val) ? val : null;
         }
         /// <summary>
         /// 获取最大值

@@ -103,8 +103,8 @@ namespace IROTG.Tests
             Assert.True(PublicConfig.IsNum("-12.5"));
             Assert.False(PublicConfig.IsNum("Lower"));
             Assert.False(PublicConfig.IsNum(""));
-            Assert.True(PublicConfig.IsDoule("97.70"));
-            Assert.False(PublicConfig.IsDoule("Error"));
+            Assert.True(PublicConfig.IsDouble("97.70"));
+            Assert.False(PublicConfig.IsDouble("Error"));
             Assert.Equal(36.57, PublicConfig.GetDoubleFormat("36.5678"));
         }
 

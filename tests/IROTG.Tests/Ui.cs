@@ -43,7 +43,7 @@ namespace IROTG.Tests
 
         public static void Stop(MainForm form)
         {
-            form.ClosePortResouces();
+            form.ClosePortResources();
             form.Dispose();
         }
 
