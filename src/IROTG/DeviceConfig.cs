@@ -6,8 +6,8 @@ namespace IROTG
     public class DeviceConfig
     {
         //正常读取的温度范围  -40-125
-        public static double highest = -40;//最低允许的读值
-        public static double lowest = 125;//最高允许的读值
+        public static double highest = 125;//最高允许的读值
+        public static double lowest = -40;//最低允许的读值
 
         public static int workMode = 0;
 

@@ -1003,8 +1003,8 @@ namespace IROTG
                                     //Response data when executing temperature reading command
                                     else
                                     {
-                                        string aString = receiveStr.Split(',')[1];
-                                        tempStr = aString.Substring(aString.IndexOf(":") + 1, aString.IndexOf("[") - aString.IndexOf(":") - 1).Trim();
+                                        string objTempStr = receiveStr.Split(',')[1];
+                                        tempStr = objTempStr.Substring(objTempStr.IndexOf(":") + 1, objTempStr.IndexOf("[") - objTempStr.IndexOf(":") - 1).Trim();
                                     }
                                         if (idx % 2 == 0)
                                         {
